@@ -95,6 +95,8 @@ namespace SABLauncher.Tests
         [Fact]
         public void SettingsWindowListsEveryPluginAndSavesItsPages()
         {
+            PuTTY.Default.Reset();
+            RDP.Default.Reset();
             using (var form = new SettingsForm(new Launcher()))
             {
                 form.Show();

@@ -77,11 +77,12 @@ namespace SABLauncher
         /// </summary>
         public bool HandleUri(Uri uri)
         {
-            if (uri.Scheme != "sab" || uri.Host != "launch")
+            var sabUri = new SABUri(uri);
+            if (uri.Scheme != "sab" || sabUri.Action != "launch")
             {
                 return false;
             }
-            new LaunchAction(this).Invoke(new SABUri(uri));
+            new LaunchAction(this).Invoke(sabUri);
             return true;
         }
     }

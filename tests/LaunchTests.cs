@@ -61,6 +61,7 @@ namespace SABLauncher.Tests
         [Fact]
         public void MstscLinkOpensRemoteDesktopWindowConnectedToTheRecord()
         {
+            RDP.Default.DesktopSize = new System.Drawing.Size(1024, 768);
             Assert.True(new Launcher().HandleUri(new Uri("sab://launch?connectionType=mstsc&serverAddress=win.example:3390&loginName=carol&password=y")));
 
             using (var form = Application.OpenForms.OfType<RDPForm>().Single())
@@ -70,6 +71,7 @@ namespace SABLauncher.Tests
                 Assert.Equal("win.example", client.Server);
                 Assert.Equal(3390, client.AdvancedSettings9.RDPPort);
                 Assert.Equal("carol", client.UserName);
+                Assert.Equal((1024, 768), (client.DesktopWidth, client.DesktopHeight));
                 form.Close();
             }
         }

@@ -50,6 +50,7 @@ namespace SABLauncher.plugins
 
                 using (var process = Process.Start(puttyPath, args))
                 {
+                    process.WaitForInputIdle();
                     SetForegroundWindow(process.MainWindowHandle);
                 }
             });

@@ -40,6 +40,7 @@ namespace SABLauncher.plugins
                 processStartInfo.UseShellExecute = true;
                 using (var process = Process.Start(winscpPath, args))
                 {
+                    process.WaitForInputIdle();
                     SetForegroundWindow(process.MainWindowHandle);
                 }
             });

@@ -43,17 +43,18 @@ namespace SABLauncher.plugins
         /// </summary>
         private void BrowsePuttyExe_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog = new OpenFileDialog
+            using (OpenFileDialog openFileDialog = new OpenFileDialog
             {
                 InitialDirectory = Environment.GetEnvironmentVariable("ProgramFiles(x86)"),
                 Filter = "Executable files (*.exe)|*.exe",
                 FilterIndex = 1,
                 RestoreDirectory = true
-            };
-
-            if (openFileDialog.ShowDialog() == DialogResult.OK)
+            })
             {
-                winscpExe.Text = openFileDialog.FileName;
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    winscpExe.Text = openFileDialog.FileName;
+                }
             }
         }
 

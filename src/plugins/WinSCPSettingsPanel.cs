@@ -41,7 +41,7 @@ namespace SABLauncher.plugins
         /// <summary>
         /// Choosing a file replaces the text box content; cancelling leaves it unchanged.
         /// </summary>
-        private void BrowsePuttyExe_Click(object sender, EventArgs e)
+        private void BrowseWinscpExe_Click(object sender, EventArgs e)
         {
             using (OpenFileDialog openFileDialog = new OpenFileDialog
             {
@@ -58,7 +58,7 @@ namespace SABLauncher.plugins
             }
         }
 
-        private void PuttySettingsPanel_Load(object sender, EventArgs e)
+        private void WinSCPSettingsPanel_Load(object sender, EventArgs e)
         {
 
         }
@@ -97,7 +97,7 @@ namespace SABLauncher.plugins
             this.browseWinscpExe.TabIndex = 1;
             this.browseWinscpExe.Text = "Browse";
             this.browseWinscpExe.UseVisualStyleBackColor = true;
-            this.browseWinscpExe.Click += new EventHandler(this.BrowsePuttyExe_Click);
+            this.browseWinscpExe.Click += new EventHandler(this.BrowseWinscpExe_Click);
             //
             // label1
             //
@@ -138,7 +138,7 @@ namespace SABLauncher.plugins
             this.Controls.Add(this.winscpExe);
             this.Name = "WinSCPSettingsPanel";
             this.Size = new System.Drawing.Size(584, 179);
-            this.Load += new EventHandler(this.PuttySettingsPanel_Load);
+            this.Load += new EventHandler(this.WinSCPSettingsPanel_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -35,9 +35,6 @@ namespace SABLauncher.plugins
                 // the user-info part; "p@ss" becomes "p%40ss". connectionType becomes the URL
                 // scheme. hostAndPort is inserted as stored.
                 string args = QuoteArgument($"{connectionType}://{Uri.EscapeDataString(username ?? string.Empty)}:{Uri.EscapeDataString(password ?? string.Empty)}@{hostAndPort}");
-                ProcessStartInfo processStartInfo = new ProcessStartInfo(winscpPath, args);
-                processStartInfo.WindowStyle = ProcessWindowStyle.Normal;
-                processStartInfo.UseShellExecute = true;
                 using (var process = Process.Start(winscpPath, args))
                 {
                     process.WaitForInputIdle();
